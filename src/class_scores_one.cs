@@ -269,9 +269,9 @@ namespace School_Manager
 
                 int start;
 
-                // After this save both mark types exist for this subject, class and term, so slot
-                // 0 of the batch holds the insert into recorded_term_scores, which later blocks
-                // another entry for the same class and subject.
+                // After this save both mark types exist for this subject, class and term, so the
+                // slot after the students' rows holds the insert into recorded_term_scores, which
+                // later blocks another entry for the same class and subject.
                 if (result4 > 0)
                 {
                     sql = "insert into recorded_term_scores(term_name,subj_name,class_name,acad_year_name,term_id)values('" + sql_text(term_name.Text) + "','" + sql_text(subject.Text.Trim()) + "','" + sql_text(class_name.Text.Trim()) + "','" + sql_text(academic_year.Text) + "','" + sql_text(term_id) + "')";
@@ -279,18 +279,17 @@ namespace School_Manager
                 }
                 else
                 {
-                    count = count - 1;
                     start = 0;
                 }
 
                 
 
-                string[] data_set = new string[count];
+                string[] data_set = new string[count + start];
 
                 if (start > 0)
-                    data_set[0] = sql;
+                    data_set[count] = sql;
 
-                for (int i = start; i < count; i++)
+                for (int i = 0; i < count; i++)
                 {
                     sid = dataGridView1.Rows[i].Cells[0].EditedFormattedValue.ToString();
 
