@@ -630,6 +630,9 @@ namespace School_Manager
                 acad_year.DataSource = dset.Tables["AcadYrs"].DefaultView;
                 acad_year.ValueMember = "acad_year";
                 acad_year.DisplayMember = "acad_year";
+                // Mono raises SelectedIndexChanged before DisplayMember is set, so the first
+                // year's terms are listed here.
+                setTerms(acad_year.Text);
 
 
                 // fullname is read by getFullName, and sid is checked by the Generate button.
