@@ -55,13 +55,6 @@ namespace School_Manager
 
     // Accounts
 
-    public class fee_class : Form { }
-    public class edit_fee_class : Form { }
-    public class term_fee_setup : Form { }
-    public class edit_term_fees : Form { }
-    public class debit_form : Form { }
-    public class fee_payment : Form { }
-    public class edit_fee_payments : Form { }
 
 
     // Reports
