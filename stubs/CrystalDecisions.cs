@@ -94,6 +94,7 @@ namespace CrystalDecisions.Windows.Forms
         {
             ReportDocument report = report_source as ReportDocument;
             Text = report == null ? "" : CrystalDecisions.Shared.report_text.format(report).Replace("\n", "\r\n").Replace("\r\r\n", "\r\n");
+            Select(0, 0);
         }
     }
 }
