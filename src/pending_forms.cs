@@ -6,19 +6,6 @@ namespace School_Manager
 
     // Administration: name lists and their renames
 
-    public class academ_year : Form { }
-    public class add_course : Form { }
-    public class add_jobtitle : Form { }
-    public class add_subject : Form { }
-    public class fee_setup : Form { }
-    public class add_term : Form { }
-    public class edit_academic_year : Form { }
-    public class edit_class_name : Form { }
-    public class edit_course_name : Form { }
-    public class edit_jobtitle : Form { }
-    public class edit_subject : Form { }
-    public class edit_term_name : Form { }
-    public class edit_fee_name : Form { }
 
 
     // Administration: terms, grades, school, users, staff and teachers
