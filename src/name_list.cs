@@ -22,9 +22,9 @@ namespace School_Manager
             list.DataSource = select(column, " order by ");
         }
 
-        private static bool check(string what, string old_name, string name, string column)
+        private static bool check(string what, bool empty, string name, string column)
         {
-            if (old_name == "" || name == "")
+            if (empty)
                 dbase.msg("Provide value for [" + what + "] to proceed.", "Empty Field", 2);
             else if (select(column, " where @p0=", name).Count > 0)
                 dbase.msg(what + " " + name + " already exists.", "Invalid Operation", 2);
@@ -45,7 +45,7 @@ namespace School_Manager
         public static void add(string what, TextBox name, string column)
         {
             string text = name.Text.Trim();
-            if (check(what, text, text, column) && saved(what, new dbase().execute_query("insert into " + column.Replace('.', '(') + ")values(@p0)", text)))
+            if (check(what, text == "", text, column) && saved(what, new dbase().execute_query("insert into " + column.Replace('.', '(') + ")values(@p0)", text)))
                 name.Text = "";
         }
 
@@ -55,7 +55,7 @@ namespace School_Manager
         public static void rename(string what, ComboBox old_name, TextBox new_name, params string[] columns)
         {
             string old_text = old_name.Text, text = new_name.Text.Trim();
-            if (!check(what, old_text, text, columns[0]))
+            if (!check(what, old_text == "" || text == "", text, columns[0]))
                 return;
             string[] queries = columns.Select(c =>
             {
