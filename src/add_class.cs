@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -31,25 +30,8 @@ namespace School_Manager
         {
             try
             {
-                if (this.class_name.Text.Trim() == "")
-                {
-                    dbase.msg("Provide value for [Class Name] to proceed.", "Empty Class Name", 2);
-                    return;
-                }
-                dbase db = new dbase();
-                ArrayList result = db.return_query_result("select class_name from class where class_name=@p0", this.class_name.Text.Trim());
-                if (result.Count > 0)
-                {
-                    dbase.msg("Class " + this.class_name.Text.Trim() + " already exists.", "Invalid Operation", 2);
-                    return;
-                }
-                if (db.execute_query("insert into class(class_name,class_order)values(@p0,0)", this.class_name.Text.Trim()))
-                {
-                    dbase.msg("Class saved successfully.", "Success", 1);
-                    this.class_name.Text = "";
-                }
-                else
-                    dbase.msg("System could not save class.", "Unexpected Error Occured", 0);
+                // class_order takes its default, 0.
+                name_list.add("Class", this.class_name, "class.class_name");
             }
             catch (Exception ex)
             {

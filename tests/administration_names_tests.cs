@@ -9,23 +9,12 @@ namespace School_Manager.Tests
     {
         public administration_names_tests() { ui.reset(); }
 
-        [Fact]
-        public void add_class_saves_and_refuses_empty_and_duplicate()
-        {
-            add_class frm = ui.open<add_class>("Administration", "Add Class");
-            Assert.Contains("Provide value", ui.click(frm, "button3")[0]);
-            ui.get<System.Windows.Forms.TextBox>(frm, "class_name").Text = "JHS 1";
-            Assert.Contains("successfully", ui.click(frm, "button3")[0]);
-            Assert.Equal(new[] { "JHS 1,0" }, ui.rows("select class_name,class_order from class"));
-            ui.get<System.Windows.Forms.TextBox>(frm, "class_name").Text = "JHS 1";
-            Assert.Contains("already exists", ui.click(frm, "button3")[0]);
-        }
-
         // The add screens: menu item, text box, table.
         static readonly string[][] adds = {
             new[] { "Start Academic Year", "acad_year_name", "academic_year" }, new[] { "Add New Course", "course_name", "course" },
             new[] { "Add Job Title", "title_name", "jobtitle" }, new[] { "Add Subject", "subj_name", "subjects" },
-            new[] { "Add New Fee", "fee_name", "fees" }, new[] { "Add New Term", "term_name", "term_names" } };
+            new[] { "Add New Fee", "fee_name", "fees" }, new[] { "Add New Term", "term_name", "term_names" },
+            new[] { "Add Class", "class_name", "class" } };
 
         static List<string> add(string[] screen, string name)
         {
@@ -40,7 +29,7 @@ namespace School_Manager.Tests
             foreach (string[] screen in adds)
             {
                 Assert.Contains("successfully", add(screen, " 2026/2027 ")[0]);
-                Assert.Equal(new[] { "2026/2027" }, ui.rows("select * from " + screen[2]));
+                Assert.Equal(new[] { "2026/2027" }, ui.rows("select " + screen[1] + " from " + screen[2]));
             }
         }
 
@@ -50,9 +39,9 @@ namespace School_Manager.Tests
             foreach (string[] screen in adds)
             {
                 Assert.Contains("Provide value", add(screen, " ")[0]);
-                ui.sql("insert into " + screen[2] + " values('Taken')");
+                ui.sql("insert into " + screen[2] + "(" + screen[1] + ") values('Taken')");
                 Assert.Contains("already exists", add(screen, "Taken")[0]);
-                Assert.Equal(new[] { "Taken" }, ui.rows("select * from " + screen[2]));
+                Assert.Equal(new[] { "Taken" }, ui.rows("select " + screen[1] + " from " + screen[2]));
             }
         }
 
