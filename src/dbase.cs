@@ -192,14 +192,7 @@ namespace School_Manager
             ReportDocument rpt = new ReportDocument();
             rpt.SetDataSource(ds);
             rpt.SetParameterValue("title", report);
-            Form frm = new Form();
-            frm.Text = report;
-            frm.Size = new System.Drawing.Size(800, 600);
-            CrystalReportViewer viewer = new CrystalReportViewer();
-            viewer.Dock = DockStyle.Fill;
-            viewer.ReportSource = rpt;
-            frm.Controls.Add(viewer);
-            frm.Show();
+            new report_frm(rpt, report).Show();
         }
     }
 }

@@ -66,14 +66,5 @@ namespace School_Manager
 
     // Reports
 
-    public class select_class_form : Form { }
-    public class select_class_form2 : Form { }
-    public class select_class_form3 : Form { }
-    public class past_students_list_rpt : Form { }
-    public class student_statement_rpt : Form { }
-    public class studentBillMN : Form { }
-    public class academic_rpt : Form { }
-    public class all_terminal_rpt : Form { }
-    public class class_rpt : Form { }
 
 }
