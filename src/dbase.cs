@@ -4,7 +4,6 @@ using System.Configuration;
 using System.Data;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Windows.Forms;
 using Npgsql;
 using NpgsqlTypes;
 
