@@ -1,70 +1,13 @@
-using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace School_Manager
 {
-    /// <summary>Starts an academic year: adds its name (e.g. 2026/2027) to academic_year.</summary>
-    public class academ_year : Form
+    /// <summary>
+    /// Starts an academic year: adds its name (e.g. 2026/2027) to academic_year.
+    /// </summary>
+    public class academ_year : add_class
     {
-        private Label label1;
-        private TextBox acad_year_name;
-        private Button button3;
-        private Button button4;
-        private IContainer components = null;
-
-        public academ_year() { this.InitializeComponent(); }
-
-        private void button4_Click(object sender, EventArgs e) { this.Close(); }
-
-        private void button3_Click(object sender, EventArgs e)
+        public academ_year()
+            : base("Academic Year", "academic_year.acad_year_name", "Start Academic Year Form")
         {
-            try { name_list.add("Academic Year", this.acad_year_name, "academic_year.acad_year_name"); }
-            catch (Exception ex) { dbase.msg(ex.Message, "", 0); }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && this.components != null)
-                this.components.Dispose();
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            this.label1 = new Label();
-            this.acad_year_name = new TextBox();
-            this.button3 = new Button();
-            this.button4 = new Button();
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(20, 23);
-            this.label1.Text = "Academic Year:";
-            this.acad_year_name.Location = new Point(130, 20);
-            this.acad_year_name.Name = "acad_year_name";
-            this.acad_year_name.Size = new Size(250, 23);
-            this.button3.Location = new Point(130, 60);
-            this.button3.Name = "button3";
-            this.button3.Size = new Size(100, 28);
-            this.button3.Text = "Save";
-            this.button3.Click += this.button3_Click;
-            this.button4.Location = new Point(280, 60);
-            this.button4.Name = "button4";
-            this.button4.Size = new Size(100, 28);
-            this.button4.Text = "Cancel";
-            this.button4.Click += this.button4_Click;
-            this.AutoScaleDimensions = new SizeF(8f, 16f);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = Color.FromArgb((int)byte.MaxValue, 187, 63);
-            this.ClientSize = new Size(410, 105);
-            this.Controls.AddRange(new Control[] { this.label1 });
-            this.Controls.Add(this.acad_year_name);
-            this.Controls.AddRange(new Control[] { this.button3, this.button4 });
-            this.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.MaximizeBox = false;
-            this.Name = "academ_year";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Start Academic Year Form";
         }
     }
 }

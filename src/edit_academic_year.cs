@@ -5,7 +5,10 @@ using System.Windows.Forms;
 
 namespace School_Manager
 {
-    /// <summary>Renames an academic year wherever it is stored.</summary>
+    /// <summary>
+    /// Renames an academic year wherever it is stored. The other rename screens are this screen
+    /// with their own name and columns.
+    /// </summary>
     public class edit_academic_year : Form
     {
         private Label label1;
@@ -15,12 +18,30 @@ namespace School_Manager
         private Button button3;
         private Button button4;
         private IContainer components = null;
+        private string what;
+        private string[] columns;
 
-        public edit_academic_year() { this.InitializeComponent(); }
+        public edit_academic_year()
+            : this("Academic Year", "Edit Academic Year Form", "academic_year.acad_year_name", "term_info.acad_year", "recorded_term_scores.acad_year_name")
+        {
+        }
+
+        /// <summary>
+        /// columns as name_list.rename takes them; the first is the list of names.
+        /// </summary>
+        protected edit_academic_year(string what, string title, params string[] columns)
+        {
+            this.InitializeComponent();
+            this.what = what;
+            this.columns = columns;
+            this.label1.Text = "Old " + what + ":";
+            this.label2.Text = "New " + what + ":";
+            this.Text = title;
+        }
 
         private void edit_academic_year_Load(object sender, EventArgs e)
         {
-            try { name_list.load(this.old_name, "academic_year.acad_year_name"); }
+            try { name_list.load(this.old_name, this.columns[0]); }
             catch (Exception ex) { dbase.msg(ex.Message, "", 0); }
         }
 
@@ -28,7 +49,7 @@ namespace School_Manager
 
         private void button3_Click(object sender, EventArgs e)
         {
-            try { name_list.rename("Academic Year", this.old_name, this.new_name, "academic_year.acad_year_name", "term_info.acad_year", "recorded_term_scores.acad_year_name"); }
+            try { name_list.rename(this.what, this.old_name, this.new_name, this.columns); }
             catch (Exception ex) { dbase.msg(ex.Message, "", 0); }
         }
 
@@ -49,10 +70,8 @@ namespace School_Manager
             this.button4 = new Button();
             this.label1.AutoSize = true;
             this.label1.Location = new Point(20, 23);
-            this.label1.Text = "Old Academic Year:";
             this.label2.AutoSize = true;
             this.label2.Location = new Point(20, 58);
-            this.label2.Text = "New Academic Year:";
             this.old_name.DropDownStyle = ComboBoxStyle.DropDownList;
             this.old_name.Location = new Point(170, 20);
             this.old_name.Name = "old_name";
@@ -77,9 +96,7 @@ namespace School_Manager
             this.Controls.AddRange(new Control[] { this.label1, this.label2, this.old_name, this.new_name, this.button3, this.button4 });
             this.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.MaximizeBox = false;
-            this.Name = "edit_academic_year";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Edit Academic Year Form";
             this.Load += this.edit_academic_year_Load;
         }
     }

@@ -1,86 +1,14 @@
-using System;
-using System.ComponentModel;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace School_Manager
 {
-    /// <summary>Renames a fee in fees, fee_class, term_fees and the term-fee debits' description.</summary>
-    public class edit_fee_name : Form
+    /// <summary>
+    /// Renames a fee in fees, fee_class, term_fees and the term-fee debits' description.
+    /// </summary>
+    public class edit_fee_name : edit_academic_year
     {
-        private Label label1;
-        private Label label2;
-        private ComboBox old_name;
-        private TextBox new_name;
-        private Button button3;
-        private Button button4;
-        private IContainer components = null;
-
-        public edit_fee_name() { this.InitializeComponent(); }
-
-        private void edit_fee_name_Load(object sender, EventArgs e)
+        public edit_fee_name()
+            : base("Fee Name", "Edit Fee Name Form",
+                "fees.fee_name", "fee_class.fee_name", "term_fees.fee_name", "student_account.description and term_id is not null")
         {
-            try { name_list.load(this.old_name, "fees.fee_name"); }
-            catch (Exception ex) { dbase.msg(ex.Message, "", 0); }
-        }
-
-        private void button4_Click(object sender, EventArgs e) { this.Close(); }
-
-        private void button3_Click(object sender, EventArgs e)
-        {
-            try { name_list.rename("Fee Name", this.old_name, this.new_name, "fees.fee_name", "fee_class.fee_name", "term_fees.fee_name", "student_account.description and term_id is not null"); }
-            catch (Exception ex) { dbase.msg(ex.Message, "", 0); }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && this.components != null)
-                this.components.Dispose();
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            this.label1 = new Label();
-            this.label2 = new Label();
-            this.old_name = new ComboBox();
-            this.new_name = new TextBox();
-            this.button3 = new Button();
-            this.button4 = new Button();
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(20, 23);
-            this.label1.Text = "Old Fee Name:";
-            this.label2.AutoSize = true;
-            this.label2.Location = new Point(20, 58);
-            this.label2.Text = "New Fee Name:";
-            this.old_name.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.old_name.Location = new Point(170, 20);
-            this.old_name.Name = "old_name";
-            this.old_name.Size = new Size(250, 24);
-            this.new_name.Location = new Point(170, 55);
-            this.new_name.Name = "new_name";
-            this.new_name.Size = new Size(250, 23);
-            this.button3.Location = new Point(170, 95);
-            this.button3.Name = "button3";
-            this.button3.Size = new Size(100, 28);
-            this.button3.Text = "Save";
-            this.button3.Click += this.button3_Click;
-            this.button4.Location = new Point(320, 95);
-            this.button4.Name = "button4";
-            this.button4.Size = new Size(100, 28);
-            this.button4.Text = "Cancel";
-            this.button4.Click += this.button4_Click;
-            this.AutoScaleDimensions = new SizeF(8f, 16f);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = Color.FromArgb((int)byte.MaxValue, 187, 63);
-            this.ClientSize = new Size(450, 140);
-            this.Controls.AddRange(new Control[] { this.label1, this.label2, this.old_name, this.new_name, this.button3, this.button4 });
-            this.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.MaximizeBox = false;
-            this.Name = "edit_fee_name";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Edit Fee Name Form";
-            this.Load += this.edit_fee_name_Load;
         }
     }
 }
