@@ -485,7 +485,7 @@ namespace School_Manager
 
         private void toolStripMenuItem31_Click(object sender, EventArgs e)
         {
-
+            dbase.msg(this.Text, "About", 1);
         }
 
         /// <summary>

@@ -41,16 +41,6 @@ namespace School_Manager
 
     // Students, scores, search and help
 
-    public class new_student : Form { }
-    public class edit_student : Form { public edit_student(string mode) { } }
-    public class student_register : Form { }
-    public class promote_class : Form { }
-    public class class_scores : Form { }
-    public class Process_Term_Data_Form : Form { }
-    public class student_search : Form { }
-    public class staff_search : Form { }
-    public class academic_search : Form { }
-    public class app_help : Form { }
 
 
     // Accounts
