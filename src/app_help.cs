@@ -34,7 +34,7 @@ namespace School_Manager
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            this.help_text = new TextBox { Location = new Point(20, 20), Multiline = true, Name = "help_text", ReadOnly = true, ScrollBars = ScrollBars.Vertical, Size = new Size(560, 330) };
+            this.help_text = new TextBox { Location = new Point(20, 20), Multiline = true, Name = "help_text", ReadOnly = true, ScrollBars = ScrollBars.Vertical, Size = new Size(560, 330), TabStop = false };
             this.help_text.Text = string.Join(Environment.NewLine, new[] {
                 "Order of work:",
                 "1. Administration > Add Class for each class, then Settings to set the class order.",
