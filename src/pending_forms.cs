@@ -23,20 +23,6 @@ namespace School_Manager
 
     // Administration: terms, grades, school, users, staff and teachers
 
-    public class start_term : Form { }
-    public class edit_term_start : Form { }
-    public class grade_setup : Form { }
-    public class edit_grade : Form { }
-    public class add_schoo_info : Form { }
-    public class edit_school_info : Form { }
-    public class add_user : Form { }
-    public class edit_user : Form { }
-    public class edit_user_details : Form { }
-    public class add_staff : Form { }
-    public class edit_staff : Form { }
-    public class teach_cls : Form { }
-    public class edit_teach_cls : Form { }
-    public class teacher_subject : Form { }
 
 
     // Students, scores, search and help
