@@ -125,8 +125,6 @@ namespace School_Manager.Tests
             Assert.Equal(new[] { "S1,24,63,87,A,1", "S2,15,42,57,B,2" }, ui.rows("select sid,class_mark,exam_mark,total_score,grade,cls_position from terminal_report order by sid"));
             terminal_rpt rpt = ui.open<terminal_rpt>("Reports", "Terminal Report", "Particular Term");
             ui.get<ComboBox>(rpt, "student_id").SelectedValue = "S2";
-            ui.get<ComboBox>(rpt, "acad_year").SelectedIndex = -1;
-            ui.get<ComboBox>(rpt, "acad_year").SelectedIndex = 0;
             ui.get<ComboBox>(rpt, "term_names").SelectedItem = "Term 1";
             Assert.Empty(ui.click(rpt, "button3"));
             Assert.Contains("Maths | 15 | 42 | 57 | B | 2nd | Good", ui.report());
