@@ -6,7 +6,8 @@ using System.Windows.Forms;
 namespace School_Manager
 {
     /// <summary>
-    /// Lists the current students whose id or names contain the text typed.
+    /// Lists the current students whose id or names contain the text typed. staff_search is this
+    /// screen with its own query and columns.
     /// </summary>
     public class student_search : Form
     {
@@ -15,10 +16,26 @@ namespace School_Manager
         private DataGridView dataGridView1;
         private Button button3, button4;
         private IContainer components = null;
+        private string query;
 
         public student_search()
+            : this("Student Search Form", "select sid,surname,onames,sex,class from student_cur where state='active' and (sid ilike @p0 or surname ilike @p0 or onames ilike @p0) order by sid",
+                "Student ID", "Surname", "Other Name(s)", "Sex", "Class")
+        {
+        }
+
+        /// <summary>
+        /// query takes the text as @p0; one grid column per header.
+        /// </summary>
+        protected student_search(string title, string query, params string[] headers)
         {
             this.InitializeComponent();
+            this.query = query;
+            foreach (string header in headers)
+                this.dataGridView1.Columns.Add(header, header);
+            this.dataGridView1.Width = 45 + 100 * headers.Length;
+            this.ClientSize = new Size(this.dataGridView1.Width + 40, 430);
+            this.Text = title;
         }
 
         private void button4_Click(object sender, EventArgs e)
@@ -35,8 +52,7 @@ namespace School_Manager
                     dbase.msg("Provide value for [Search Text] to proceed.", "Empty Search Text", 2);
                     return;
                 }
-                new dbase().show_table3("select sid,surname,onames,sex,class from student_cur where state='active' and (sid ilike @p0 or surname ilike @p0 or onames ilike @p0) order by sid",
-                    this.dataGridView1, "%" + this.search_text.Text.Trim() + "%");
+                new dbase().show_table3(this.query, this.dataGridView1, "%" + this.search_text.Text.Trim() + "%");
             }
             catch (Exception ex)
             {
@@ -61,21 +77,13 @@ namespace School_Manager
             this.button3.Click += new EventHandler(this.button3_Click);
             this.button4 = new Button { Location = new Point(520, 18), Name = "button4", Size = new Size(100, 28), Text = "Close" };
             this.button4.Click += new EventHandler(this.button4_Click);
-            this.dataGridView1.Columns.Add("sid", "Student ID");
-            this.dataGridView1.Columns.Add("surname", "Surname");
-            this.dataGridView1.Columns.Add("onames", "Other Name(s)");
-            this.dataGridView1.Columns.Add("sex", "Sex");
-            this.dataGridView1.Columns.Add("class_name", "Class");
             this.AutoScaleDimensions = new SizeF(8f, 16f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb((int)byte.MaxValue, 187, 63);
-            this.ClientSize = new Size(640, 430);
             this.Controls.AddRange(new Control[] { this.label1, this.search_text, this.button3, this.button4, this.dataGridView1 });
             this.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.MaximizeBox = false;
-            this.Name = "student_search";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Student Search Form";
             this.ResumeLayout(false);
             this.PerformLayout();
         }
