@@ -33,8 +33,6 @@ namespace School_Manager
             this.query = query;
             foreach (string header in headers)
                 this.dataGridView1.Columns.Add(header, header);
-            this.dataGridView1.Width = 45 + 100 * headers.Length;
-            this.ClientSize = new Size(this.dataGridView1.Width + 40, 430);
             this.Text = title;
         }
 
@@ -69,7 +67,7 @@ namespace School_Manager
 
         private void InitializeComponent()
         {
-            this.dataGridView1 = new DataGridView { AllowUserToAddRows = false, ReadOnly = true, Location = new Point(20, 60), Name = "dataGridView1", Size = new Size(600, 350) };
+            this.dataGridView1 = new DataGridView { AllowUserToAddRows = false, ReadOnly = true, Location = new Point(20, 60), Name = "dataGridView1", Size = new Size(645, 350) };
             this.SuspendLayout();
             this.label1 = new Label { AutoSize = true, Location = new Point(20, 23), Text = "Search Text:" };
             this.search_text = new TextBox { Location = new Point(130, 20), Name = "search_text", Size = new Size(250, 23) };
@@ -80,6 +78,7 @@ namespace School_Manager
             this.AutoScaleDimensions = new SizeF(8f, 16f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb((int)byte.MaxValue, 187, 63);
+            this.ClientSize = new Size(685, 430);
             this.Controls.AddRange(new Control[] { this.label1, this.search_text, this.button3, this.button4, this.dataGridView1 });
             this.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.MaximizeBox = false;
