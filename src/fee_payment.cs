@@ -8,7 +8,8 @@ namespace School_Manager
 {
     /// <summary>
     /// Records a student's payment as a credit dated today; the student's name and balance are
-    /// shown, and the message gives the new balance.
+    /// shown, and the message gives the new balance. debit_form is this screen writing a debit,
+    /// without the balance.
     /// </summary>
     public class fee_payment : Form
     {
@@ -23,10 +24,25 @@ namespace School_Manager
         private Button button3;
         private Button button4;
         private IContainer components = null;
+        private string column;
+        private string what;
+        private bool show_balance;
 
         public fee_payment()
+            : this("credit", "Payment", "Fee Payment Form", true)
+        {
+        }
+
+        /// <summary>
+        /// column is the student_account amount column written: debit or credit.
+        /// </summary>
+        protected fee_payment(string column, string what, string title, bool show_balance)
         {
             this.InitializeComponent();
+            this.column = column;
+            this.what = what;
+            this.show_balance = this.balance.Visible = show_balance;
+            this.Text = title;
         }
 
         private void fee_payment_Load(object sender, EventArgs e)
@@ -48,7 +64,8 @@ namespace School_Manager
                 dbase db = new dbase();
                 ArrayList result = db.return_query_result("select surname+' '+onames from student_cur where sid=@p0", this.student_id.Text);
                 this.student_name.Text = result.Count > 0 ? result[0].ToString() : "";
-                this.balance.Text = "Balance: " + this.get_balance(db);
+                if (this.show_balance)
+                    this.balance.Text = "Balance: " + this.get_balance(db);
             }
             catch (Exception ex)
             {
@@ -82,14 +99,15 @@ namespace School_Manager
                     dbase.msg("Amount must be a number.", "Invalid Amount", 2);
                     return;
                 }
-                if (db.execute_query("insert into student_account(sid,trans_date,description,credit)values(@p0,current_date,@p1,@p2)", this.student_id.Text, this.description.Text.Trim(), this.amount.Text.Trim()))
+                if (db.execute_query("insert into student_account(sid,trans_date,description," + this.column + ")values(@p0,current_date,@p1,@p2)", this.student_id.Text, this.description.Text.Trim(), this.amount.Text.Trim()))
                 {
-                    this.balance.Text = "Balance: " + this.get_balance(db);
-                    dbase.msg("Payment saved successfully. New " + this.balance.Text, "Success", 1);
+                    if (this.show_balance)
+                        this.balance.Text = "Balance: " + this.get_balance(db);
+                    dbase.msg(this.what + " saved successfully." + (this.show_balance ? " New " + this.balance.Text : ""), "Success", 1);
                     this.description.Text = this.amount.Text = "";
                 }
                 else
-                    dbase.msg("System could not save payment.", "Unexpected Error Occured", 0);
+                    dbase.msg("System could not save " + this.what.ToLower() + ".", "Unexpected Error Occured", 0);
             }
             catch (Exception ex)
             {
@@ -162,7 +180,6 @@ namespace School_Manager
             this.MaximizeBox = false;
             this.Name = "fee_payment";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "Fee Payment Form";
             this.Load += new EventHandler(this.fee_payment_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
