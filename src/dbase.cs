@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Configuration;
 using System.Data;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using Npgsql;
@@ -25,6 +26,8 @@ namespace School_Manager
 
         private static NpgsqlCommand make_command(NpgsqlConnection conn, string query, object[] values)
         {
+            // T-SQL's "delete t from t where" is PostgreSQL's "delete from t where".
+            query = Regex.Replace(query, @"^\s*delete\s+(\w+)\s+from\s+\1\s+where\b", "delete from $1 where", RegexOptions.IgnoreCase);
             NpgsqlCommand cmd = new NpgsqlCommand(query, conn);
             for (int i = 0; values != null && i < values.Length; i++)
             {

@@ -47,8 +47,8 @@ namespace School_Manager
                 string[] row = new dbase().return_query_result2("select surname,onames,sex,job_title,telephone from staff where staff_id=@p0", this.staff_id.Text)[0].ToString().Split('~');
                 this.surname.Text = row[0];
                 this.onames.Text = row[1];
-                this.sex.Text = row[2];
-                this.job_title.Text = row[3];
+                this.sex.SelectedIndex = this.sex.FindStringExact(row[2]);
+                this.job_title.SelectedIndex = this.job_title.FindStringExact(row[3]);
                 this.telephone.Text = row[4];
             }
             catch (Exception ex)

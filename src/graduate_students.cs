@@ -118,7 +118,7 @@ namespace School_Manager
                     strArray[1] += lastId + "'";
                 }
                 dbase dbase = new dbase();
-                ArrayList queryResult = dbase.return_query_result(strArray[0]);
+                ArrayList queryResult = dbase.return_query_result2(strArray[0]);
                 if (queryResult.Count > 0)
                 {
                     string[] queryArray = new string[queryResult.Count + 1];
@@ -126,9 +126,9 @@ namespace School_Manager
                     queryArray[0] = strArray[1];
                     for (int index = 1; index < queryArray.Length; ++index)
                     {
-                        // Fields come back comma-joined in the select's column order, so indices 0
+                        // Fields come back '~'-joined in the select's column order, so indices 0
                         // to 12 match the first 13 insert columns.
-                        string[] strArray1 = queryResult[index - 1].ToString().Split(',');
+                        string[] strArray1 = queryResult[index - 1].ToString().Split('~');
                         queryArray[index] = "insert into student_old(sid,surname,onames,sex,dob,residence,resident_addrs,hometown,hometown_addrs,parent_telephone,parent_mobile,parent_email,previous_schools,completion_year)values('" + sql_text(strArray1[0]) + "','" + sql_text(strArray1[1]) + "','" + sql_text(strArray1[2]) + "','" + sql_text(strArray1[3]) + "','" + sql_text(strArray1[4]) + "','" + sql_text(strArray1[5]) + "','" + sql_text(strArray1[6]) + "','" + sql_text(strArray1[7]) + "','" + sql_text(strArray1[8]) + "','" + sql_text(strArray1[9]) + "','" + sql_text(strArray1[10]) + "','" + sql_text(strArray1[11]) + "','" + sql_text(strArray1[12]) + "','" + sql_text(this.grad_year.Text) + "')";
                     }
                     if (dbase.general_trans(queryArray))

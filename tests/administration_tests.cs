@@ -179,6 +179,10 @@ namespace School_Manager.Tests
             Assert.Equal("Owusu", ui.get<TextBox>(f, "surname").Text);
             Assert.Contains("successfully", save(fill(f, "job_title", "Teacher", "telephone", "050")));
             Assert.Equal(new[] { "S1,Mensah,Ama,Female,Teacher,024", "S2,Owusu,Kofi,Male,Teacher,050" }, ui.rows(staff + " order by staff_id"));
+            ui.sql("insert into staff values('S3','Badu','Yaw','','Bursar','027')");
+            f = fill(ui.open<edit_staff>(A, E, "Staff"), "staff_id", "S2", "staff_id", "S3", "telephone", "055");
+            Assert.Contains("successfully", save(f));
+            Assert.Equal(new[] { "S3,Badu,Yaw,,Bursar,055" }, ui.rows(staff + " where staff_id='S3'"));
         }
 
         [Fact]

@@ -70,6 +70,23 @@ namespace School_Manager.Tests
         }
 
         [Fact]
+        public void graduate_students_moves_ticked_students_whole()
+        {
+            ui.sql("update student_cur set dob='2011-03-04'");
+            ui.sql("update student_cur set sex='F',dob='2010-01-02',resident_addrs='P.O. Box 5, Tema',hometown='Ho',parent_email='a@b.c' where sid='S1'");
+            Form frm = ui.open<graduate_students>("Administration", "Graduate Students");
+            foreach (DataGridViewRow r in ui.get<DataGridView>(frm, "dataGridView1").Rows)
+                r.Cells[3].Value = !r.IsNewRow && (string)r.Cells[0].Value != "S2";
+            ui.get<TextBox>(frm, "grad_year").Text = "twenty";
+            Assert.Single(ui.click(frm, "button3"));
+            Assert.Empty(ui.rows("select * from student_old"));
+            ui.get<TextBox>(frm, "grad_year").Text = "2026";
+            Assert.Contains("successfully", ui.click(frm, "button3")[0]);
+            Assert.Equal(new[] { "S1~F~2010-01-02~P.O. Box 5, Tema~Ho~a@b.c~2026", "S3~~2011-03-04~~~~2026" }, new dbase().return_query_result2("select sid,sex,dob::text,resident_addrs,hometown,parent_email,completion_year from student_old order by sid").ToArray());
+            Assert.Equal(new[] { "S2" }, ui.rows("select sid from student_cur"));
+        }
+
+        [Fact]
         public void settings_save_criteria_interest_promotion_term_and_class_order()
         {
             set_terminal_report_criteria_frm frm = ui.open<set_terminal_report_criteria_frm>("Administration", "Settings");
