@@ -13,8 +13,7 @@ namespace School_Manager
     public class class_scores_converted : Form
     {
         /// <summary>
-        /// Stays null until a Record click finds a term_info row for the chosen term and year; the
-        /// duplicate check on class or subject change reads it.
+        /// Stays null until a Record click finds a term_info row for the chosen term and year.
         /// </summary>
         private string term_id;
         /// <summary>
@@ -113,16 +112,15 @@ namespace School_Manager
 
                 // Else fetch the sid's, surnames and other names of the students in the class
                 ArrayList scores_recorded = new ArrayList();
-                // Before any Record click this.term_id is null, so the term condition compares
-                // against an empty literal.
-                string query = "select * from recorded_term_scores where term_id='" + sql_text(this.term_id) + "' and class_name='" +
-                    sql_text(this.class_name.Text) + "' and subj_name='" + sql_text(this.subject.Text) + "'";
+                // Matches by the term and year names now selected, as the Record check does.
+                string query = "select * from recorded_term_scores where class_name=@p0 and subj_name=@p1 and term_name=@p2 and acad_year_name=@p3";
                 dbase general = new dbase();
-                scores_recorded = general.return_query_result(query);
+                scores_recorded = general.return_query_result(query, this.class_name.Text, this.subject.Text, this.term_name.Text, this.academic_year.Text);
                 if (scores_recorded.Count > 0)
                 {
                     dbase.msg("Terminal scores have been recorded for selected class and subject.",
                         "Invalid Operation", 2);
+                    this.terminal_grid.Rows.Clear();
                 }
                 else
                 {
@@ -281,6 +279,7 @@ namespace School_Manager
             catch (Exception exc)
             {
                 dbase.msg(exc.Message, "", 0);
+                this.Cursor = Cursors.Arrow;
             }
         }
 

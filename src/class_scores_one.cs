@@ -173,6 +173,13 @@ namespace School_Manager
                         }
                         else
                         {
+                            if (dataGridView1.Rows[k].Cells[5].Value == null)
+                            {
+                                dbase.msg("Provide a value for Exam Mark(100%) on row " + counter.ToString(), "Invalid Operation", 2);
+                                Cursor = Cursors.Arrow;
+                                return;
+                            }
+
                             if (db.is_number(dataGridView1.Rows[k].Cells[5].Value.ToString()) == false)
                             {
                                 dbase.msg("The value provided for Exam Mark(100%) on row " + counter.ToString() + " is not a number.", "Invalid Operation", 2);
@@ -332,6 +339,7 @@ namespace School_Manager
             catch (Exception ex)
             {
                 dbase.msg(ex.Message + Environment.NewLine + ex.StackTrace, "", 0);
+                Cursor = Cursors.Arrow;
             }
         }
 

@@ -415,6 +415,7 @@ namespace School_Manager
             catch (Exception d)
             {
                 dbase.msg(d.Message, "", 0);
+                Cursor = Cursors.Arrow;
             }
         }
 
@@ -430,6 +431,7 @@ namespace School_Manager
             catch (Exception d)
             {
                 dbase.msg(d.Message, "", 0);
+                Cursor = Cursors.Arrow;
             }
         }
 

@@ -98,12 +98,12 @@ namespace School_Manager
                         count++;
                     }
                 }
-                queries = new string[count];
+                queries = new string[count + 1];
                 // The grid holds the whole set for the selected criteria, so its stored rows are
-                // deleted and every non-blank grid row is inserted again.
+                // deleted and every non-blank grid row is inserted again, in one transaction.
                 query = "delete from tr_criteria where criteria='" + selected_criteria_tbx.Text.Trim().Replace("'", "''") + "'";
-                db.execute_query(query);
-                index = -1;
+                queries[0] = query;
+                index = 0;
                 foreach (DataGridViewRow row in criteria_grid.Rows)
                 {
                     if (row.Cells[0].EditedFormattedValue.ToString().Trim() != "")

@@ -57,9 +57,9 @@ namespace School_Manager
             else
             {
                 // Above 20 only the last digit picks the suffix: 21 gives "st", 23 gives "rd" and
-                // 25 gives "th".
+                // 25 or 30 gives "th".
                 int poss = position % 10;
-                return (School_Manager.terminal_rpt.get_position_suffix(poss));
+                return poss == 0 ? "th" : (School_Manager.terminal_rpt.get_position_suffix(poss));
             }
 
         }
@@ -402,7 +402,7 @@ namespace School_Manager
                     stud_position= i + 1;
                     if (dset.Tables["overallScores"].Rows[i][0].ToString().Trim() == studid.Trim())
                     {
-                        stud_overall_score = double.Parse(dset.Tables["overallScores"].Rows[i][1].ToString().Trim());
+                        stud_overall_score = double.TryParse(dset.Tables["overallScores"].Rows[i][1].ToString().Trim(), out stud_overall_score) ? stud_overall_score : 0;
                         break;
                     }
                 }
@@ -430,10 +430,11 @@ namespace School_Manager
                     }
 
                 double stud_score_av = 0;
+                double scor1 = 0;
                 if (stud_scores_al.Count > 0)
                 {
                     foreach (string stuscoresi in stud_scores_al)
-                        stud_score_av += double.Parse(stuscoresi.Split(',')[1]);
+                        stud_score_av += double.TryParse(stuscoresi.Split(',')[1], out scor1) ? scor1 : 0;
 
                     stud_score_av = stud_score_av / stud_scores_al.Count;
                 }
@@ -498,15 +499,15 @@ namespace School_Manager
             try
             {
                 
-                string query = "select mark_above,remark from tr_criteria where criteria='"+remark_for.Replace("'","''")+"'";
+                string query = "select mark_above,remark from tr_criteria where criteria='"+remark_for.Replace("'","''")+"' order by mark_above desc";
                 ArrayList al5 = db.return_query_result(query);
                 string[] pv4;
                 foreach (string ss3 in al5)
                 {
 
                     pv4 = ss3.Split(',');
-                    // The first criteria row whose mark_above the average reaches wins. The query
-                    // sets no order, so the result follows the row order returned.
+                    // Rows come highest mark_above first, so the highest threshold the average
+                    // reaches wins.
                     if (stud_average>=double.Parse(pv4[0]))
                     {
                         remark = pv4[1];

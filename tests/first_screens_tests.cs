@@ -30,7 +30,7 @@ namespace School_Manager.Tests
         public void particular_term_prints_report_and_refuses_unknown_student()
         {
             ui.sql("insert into settings values('promotion term','Term 1')");
-            ui.sql("insert into tr_criteria values('Class Teacher''s Remark',50,'Hardworking')");
+            ui.sql("insert into tr_criteria values('Class Teacher''s Remark',0,'Try harder'),('Class Teacher''s Remark',50,'Hardworking')");
             ui.sql("insert into terminal_report values('S1',25,60,85,'A',1,'Math','JHS 1','1'),('S1',20,50,70,'B',2,'English','JHS 1','1'),('S2',20,50,70,'B',2,'Math','JHS 1','1'),('S2',28,60,88,'A',1,'English','JHS 1','1')");
             terminal_rpt frm = ui.open<terminal_rpt>("Reports", "Terminal Report", "Particular Term");
             ui.get<ComboBox>(frm, "student_id").Text = "S1";
@@ -39,6 +39,8 @@ namespace School_Manager.Tests
             string report = ui.report();
             foreach (string line in new[] { "student_name: Mensah Ama", "overall_position: 2nd", "no_in_class: 2", "overall_average_score: 77.5", "teacher_remark: Hardworking", "promoted_to: JHS 2", "Math | 25 | 60 | 85 | A | 1st | Excellent" })
                 Assert.Contains(line, report);
+            ui.sql("insert into terminal_report(sid,cls_position,subject,class_name,term_id)values('S1',3,'Science','JHS 1','1')");
+            Assert.Empty(ui.click(frm, "button3"));
             ui.get<ComboBox>(frm, "student_id").Text = "S9";
             Assert.Contains("does not exist", ui.click(frm, "button3")[0]);
         }
@@ -46,7 +48,12 @@ namespace School_Manager.Tests
         [Fact]
         public void converted_scores_record_once_and_refuse_class_mark_over_30()
         {
+            ui.sql("insert into recorded_term_scores values('Term 1','Math','JHS 2','2026/2027','1')");
             Form frm = ui.open<class_scores_converted>("Student", "Terminal Scores", "All Marks - Converted");
+            ComboBox cls = ui.get<ComboBox>(frm, "class_name");
+            Assert.Contains("have been recorded", ui.run(() => cls.SelectedItem = "JHS 2")[0]);
+            Assert.Equal(1, ui.get<DataGridView>(frm, "terminal_grid").Rows.Count);
+            ui.run(() => cls.SelectedItem = "JHS 1");
             grid(frm, "terminal_grid", new object[] { 3, "35", 4, "60" }, new object[] { 3, "20", 4, "50" }, new object[] { 3, "28", 4, "60" });
             Assert.Contains("between 0 and 30", ui.click(frm, "button3")[0]);
             grid(frm, "terminal_grid", new object[] { 3, "25" });
@@ -96,6 +103,8 @@ namespace School_Manager.Tests
             g.Rows.Add("70", "Very good");
             g.Rows.Add("50", "Good");
             Assert.Contains("successfully", ui.click(frm, "mark_based_criteria_btn")[0]);
+            g.Rows.Add("40", new string('x', 201));
+            Assert.Contains("could not save", ui.click(frm, "mark_based_criteria_btn")[0]);
             criteria.SelectedIndex = 1;
             criteria.SelectedIndex = 0;
             Assert.Equal("Very good", g.Rows[0].Cells[1].Value);
