@@ -96,9 +96,9 @@ namespace School_Manager
             this.studentBillmn = new System.Windows.Forms.ToolStripMenuItem();
             this.terminalReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem28 = new System.Windows.Forms.ToolStripMenuItem();
-            this.particularTermToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.allTermsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem29 = new System.Windows.Forms.ToolStripMenuItem();
-            this.aToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.particularTermToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.help_menu = new System.Windows.Forms.ToolStripMenuItem();
             this.tutorialsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem30 = new System.Windows.Forms.ToolStripMenuItem();
@@ -141,7 +141,7 @@ namespace School_Manager
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new System.Drawing.Size(146, 22);
             this.toolStripMenuItem1.Text = "Debit Student";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click_1);
+            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
             // 
             // feePaymentToolStripMenuItem
             // 
@@ -155,7 +155,7 @@ namespace School_Manager
             this.setTermFeesToolStripMenuItem.Name = "setTermFeesToolStripMenuItem";
             this.setTermFeesToolStripMenuItem.Size = new System.Drawing.Size(146, 22);
             this.setTermFeesToolStripMenuItem.Text = "Set Term Fees";
-            this.setTermFeesToolStripMenuItem.Click += new System.EventHandler(this.setTermFeesToolStripMenuItem_Click_1);
+            this.setTermFeesToolStripMenuItem.Click += new System.EventHandler(this.setTermFeesToolStripMenuItem_Click);
             // 
             // administration_menu
             // 
@@ -187,70 +187,70 @@ namespace School_Manager
             this.add_class_mi.Name = "add_class_mi";
             this.add_class_mi.Size = new System.Drawing.Size(201, 22);
             this.add_class_mi.Text = "Add Class";
-            this.add_class_mi.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.add_class_mi.Click += new System.EventHandler(this.add_class_mi_Click);
             // 
             // add_new_fee_mi
             // 
             this.add_new_fee_mi.Name = "add_new_fee_mi";
             this.add_new_fee_mi.Size = new System.Drawing.Size(201, 22);
             this.add_new_fee_mi.Text = "Add New Fee ";
-            this.add_new_fee_mi.Click += new System.EventHandler(this.toolStripMenuItem8_Click);
+            this.add_new_fee_mi.Click += new System.EventHandler(this.add_new_fee_mi_Click);
             // 
             // add_new_crs_mi
             // 
             this.add_new_crs_mi.Name = "add_new_crs_mi";
             this.add_new_crs_mi.Size = new System.Drawing.Size(201, 22);
             this.add_new_crs_mi.Text = "Add New Course";
-            this.add_new_crs_mi.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.add_new_crs_mi.Click += new System.EventHandler(this.add_new_crs_mi_Click);
             // 
             // add_new_term_mi
             // 
             this.add_new_term_mi.Name = "add_new_term_mi";
             this.add_new_term_mi.Size = new System.Drawing.Size(201, 22);
             this.add_new_term_mi.Text = "Add New Term";
-            this.add_new_term_mi.Click += new System.EventHandler(this.toolStripMenuItem9_Click);
+            this.add_new_term_mi.Click += new System.EventHandler(this.add_new_term_mi_Click);
             // 
             // add_jobtitle_mi
             // 
             this.add_jobtitle_mi.Name = "add_jobtitle_mi";
             this.add_jobtitle_mi.Size = new System.Drawing.Size(201, 22);
             this.add_jobtitle_mi.Text = "Add Job Title";
-            this.add_jobtitle_mi.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.add_jobtitle_mi.Click += new System.EventHandler(this.add_jobtitle_mi_Click);
             // 
             // toolStripMenuItem4
             // 
             this.toolStripMenuItem4.Name = "toolStripMenuItem4";
             this.toolStripMenuItem4.Size = new System.Drawing.Size(201, 22);
             this.toolStripMenuItem4.Text = "Add School Information";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click_1);
+            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
             // 
             // add_subject_mi
             // 
             this.add_subject_mi.Name = "add_subject_mi";
             this.add_subject_mi.Size = new System.Drawing.Size(201, 22);
             this.add_subject_mi.Text = "Add Subject";
-            this.add_subject_mi.Click += new System.EventHandler(this.toolStripMenuItem6_Click);
+            this.add_subject_mi.Click += new System.EventHandler(this.add_subject_mi_Click);
             // 
             // add_staff_mi
             // 
             this.add_staff_mi.Name = "add_staff_mi";
             this.add_staff_mi.Size = new System.Drawing.Size(201, 22);
             this.add_staff_mi.Text = "Add Staff";
-            this.add_staff_mi.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.add_staff_mi.Click += new System.EventHandler(this.add_staff_mi_Click);
             // 
             // add_system_user_mi
             // 
             this.add_system_user_mi.Name = "add_system_user_mi";
             this.add_system_user_mi.Size = new System.Drawing.Size(201, 22);
             this.add_system_user_mi.Text = "Add System User";
-            this.add_system_user_mi.Click += new System.EventHandler(this.toolStripMenuItem7_Click);
+            this.add_system_user_mi.Click += new System.EventHandler(this.add_system_user_mi_Click);
             // 
             // class_fees_setup_mi
             // 
             this.class_fees_setup_mi.Name = "class_fees_setup_mi";
             this.class_fees_setup_mi.Size = new System.Drawing.Size(201, 22);
             this.class_fees_setup_mi.Text = "Class Fees Setup";
-            this.class_fees_setup_mi.Click += new System.EventHandler(this.toolStripMenuItem10_Click);
+            this.class_fees_setup_mi.Click += new System.EventHandler(this.class_fees_setup_mi_Click);
             // 
             // edit_table_submi
             // 
@@ -323,14 +323,14 @@ namespace School_Manager
             this.fee_payment_submi_mi.Name = "fee_payment_submi_mi";
             this.fee_payment_submi_mi.Size = new System.Drawing.Size(176, 22);
             this.fee_payment_submi_mi.Text = "Fee Payment";
-            this.fee_payment_submi_mi.Click += new System.EventHandler(this.toolStripMenuItem24_Click);
+            this.fee_payment_submi_mi.Click += new System.EventHandler(this.fee_payment_submi_mi_Click);
             // 
             // toolStripMenuItem8
             // 
             this.toolStripMenuItem8.Name = "toolStripMenuItem8";
             this.toolStripMenuItem8.Size = new System.Drawing.Size(176, 22);
             this.toolStripMenuItem8.Text = "Grade";
-            this.toolStripMenuItem8.Click += new System.EventHandler(this.toolStripMenuItem8_Click_1);
+            this.toolStripMenuItem8.Click += new System.EventHandler(this.toolStripMenuItem8_Click);
             // 
             // toolStripMenuItem17
             // 
@@ -344,7 +344,7 @@ namespace School_Manager
             this.toolStripMenuItem5.Name = "toolStripMenuItem5";
             this.toolStripMenuItem5.Size = new System.Drawing.Size(176, 22);
             this.toolStripMenuItem5.Text = "School Information";
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click_1);
+            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
             // 
             // toolStripMenuItem18
             // 
@@ -379,7 +379,7 @@ namespace School_Manager
             this.toolStripMenuItem6.Name = "toolStripMenuItem6";
             this.toolStripMenuItem6.Size = new System.Drawing.Size(176, 22);
             this.toolStripMenuItem6.Text = "Term Details";
-            this.toolStripMenuItem6.Click += new System.EventHandler(this.toolStripMenuItem6_Click_1);
+            this.toolStripMenuItem6.Click += new System.EventHandler(this.toolStripMenuItem6_Click);
             // 
             // termFeesToolStripMenuItem
             // 
@@ -400,49 +400,49 @@ namespace School_Manager
             this.grade_setup_mi.Name = "grade_setup_mi";
             this.grade_setup_mi.Size = new System.Drawing.Size(201, 22);
             this.grade_setup_mi.Text = "Grade Setup";
-            this.grade_setup_mi.Click += new System.EventHandler(this.toolStripMenuItem13_Click);
+            this.grade_setup_mi.Click += new System.EventHandler(this.grade_setup_mi_Click);
             // 
             // graduate_students_mi
             // 
             this.graduate_students_mi.Name = "graduate_students_mi";
             this.graduate_students_mi.Size = new System.Drawing.Size(201, 22);
             this.graduate_students_mi.Text = "Graduate Students";
-            this.graduate_students_mi.Click += new System.EventHandler(this.toolStripMenuItem27_Click);
+            this.graduate_students_mi.Click += new System.EventHandler(this.graduate_students_mi_Click);
             // 
             // toolStripMenuItem2
             // 
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new System.Drawing.Size(201, 22);
             this.toolStripMenuItem2.Text = "Settings";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click_2);
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
             // 
             // start_acad_year_mi
             // 
             this.start_acad_year_mi.Name = "start_acad_year_mi";
             this.start_acad_year_mi.Size = new System.Drawing.Size(201, 22);
             this.start_acad_year_mi.Text = "Start Academic Year";
-            this.start_acad_year_mi.Click += new System.EventHandler(this.startAnAcademicYearToolStripMenuItem_Click);
+            this.start_acad_year_mi.Click += new System.EventHandler(this.start_acad_year_mi_Click);
             // 
             // start_new_term_mi
             // 
             this.start_new_term_mi.Name = "start_new_term_mi";
             this.start_new_term_mi.Size = new System.Drawing.Size(201, 22);
             this.start_new_term_mi.Text = "Start New Term";
-            this.start_new_term_mi.Click += new System.EventHandler(this.startNewTermToolStripMenuItem_Click);
+            this.start_new_term_mi.Click += new System.EventHandler(this.start_new_term_mi_Click);
             // 
             // teacher_cls_mi
             // 
             this.teacher_cls_mi.Name = "teacher_cls_mi";
             this.teacher_cls_mi.Size = new System.Drawing.Size(201, 22);
             this.teacher_cls_mi.Text = "Teacher To Class";
-            this.teacher_cls_mi.Click += new System.EventHandler(this.teacherToClassToolStripMenuItem_Click);
+            this.teacher_cls_mi.Click += new System.EventHandler(this.teacher_cls_mi_Click);
             // 
             // teacher_subject_mi
             // 
             this.teacher_subject_mi.Name = "teacher_subject_mi";
             this.teacher_subject_mi.Size = new System.Drawing.Size(201, 22);
             this.teacher_subject_mi.Text = "Teacher To Subject";
-            this.teacher_subject_mi.Click += new System.EventHandler(this.teacher_subject_Click);
+            this.teacher_subject_mi.Click += new System.EventHandler(this.teacher_subject_mi_Click);
             // 
             // search_menu
             // 
@@ -507,14 +507,14 @@ namespace School_Manager
             this.toolStripMenuItem3.Name = "toolStripMenuItem3";
             this.toolStripMenuItem3.Size = new System.Drawing.Size(161, 22);
             this.toolStripMenuItem3.Text = "Drop Student";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click_2);
+            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
             // 
             // edit_student
             // 
             this.edit_student.Name = "edit_student";
             this.edit_student.Size = new System.Drawing.Size(161, 22);
             this.edit_student.Text = "Edit Student";
-            this.edit_student.Click += new System.EventHandler(this.toolStripMenuItem25_Click);
+            this.edit_student.Click += new System.EventHandler(this.edit_student_Click);
             // 
             // markRegisterToolStripMenuItem
             // 
@@ -528,7 +528,7 @@ namespace School_Manager
             this.class_promo.Name = "class_promo";
             this.class_promo.Size = new System.Drawing.Size(161, 22);
             this.class_promo.Text = "Class Promotion";
-            this.class_promo.Click += new System.EventHandler(this.toolStripMenuItem12_Click);
+            this.class_promo.Click += new System.EventHandler(this.class_promo_Click);
             // 
             // terminalScoresToolStripMenuItem
             // 
@@ -582,7 +582,7 @@ namespace School_Manager
             this.report_menu.Name = "report_menu";
             this.report_menu.Size = new System.Drawing.Size(59, 20);
             this.report_menu.Text = "Reports";
-            this.report_menu.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
+            this.report_menu.Click += new System.EventHandler(this.report_menu_Click);
             // 
             // debtFreeStudentsToolStripMenuItem
             // 
@@ -639,9 +639,9 @@ namespace School_Manager
             // 
             this.terminalReportToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem28,
-            this.particularTermToolStripMenuItem,
+            this.allTermsToolStripMenuItem,
             this.toolStripMenuItem29,
-            this.aToolStripMenuItem1});
+            this.particularTermToolStripMenuItem});
             this.terminalReportToolStripMenuItem.Name = "terminalReportToolStripMenuItem";
             this.terminalReportToolStripMenuItem.Size = new System.Drawing.Size(211, 22);
             this.terminalReportToolStripMenuItem.Text = "Terminal Report";
@@ -653,12 +653,12 @@ namespace School_Manager
             this.toolStripMenuItem28.Text = "Academic Year";
             this.toolStripMenuItem28.Click += new System.EventHandler(this.toolStripMenuItem28_Click);
             // 
-            // particularTermToolStripMenuItem
+            // allTermsToolStripMenuItem
             // 
-            this.particularTermToolStripMenuItem.Name = "particularTermToolStripMenuItem";
-            this.particularTermToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
-            this.particularTermToolStripMenuItem.Text = "All Terms";
-            this.particularTermToolStripMenuItem.Click += new System.EventHandler(this.particularTermToolStripMenuItem_Click);
+            this.allTermsToolStripMenuItem.Name = "allTermsToolStripMenuItem";
+            this.allTermsToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
+            this.allTermsToolStripMenuItem.Text = "All Terms";
+            this.allTermsToolStripMenuItem.Click += new System.EventHandler(this.allTermsToolStripMenuItem_Click);
             // 
             // toolStripMenuItem29
             // 
@@ -667,12 +667,12 @@ namespace School_Manager
             this.toolStripMenuItem29.Text = "Class Report";
             this.toolStripMenuItem29.Click += new System.EventHandler(this.toolStripMenuItem29_Click);
             // 
-            // aToolStripMenuItem1
+            // particularTermToolStripMenuItem
             // 
-            this.aToolStripMenuItem1.Name = "aToolStripMenuItem1";
-            this.aToolStripMenuItem1.Size = new System.Drawing.Size(153, 22);
-            this.aToolStripMenuItem1.Text = "Particular Term";
-            this.aToolStripMenuItem1.Click += new System.EventHandler(this.aToolStripMenuItem1_Click);
+            this.particularTermToolStripMenuItem.Name = "particularTermToolStripMenuItem";
+            this.particularTermToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
+            this.particularTermToolStripMenuItem.Text = "Particular Term";
+            this.particularTermToolStripMenuItem.Click += new System.EventHandler(this.particularTermToolStripMenuItem_Click);
             // 
             // help_menu
             // 
@@ -749,8 +749,8 @@ namespace School_Manager
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem26;
         private System.Windows.Forms.ToolStripMenuItem currentToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem pastToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem allTermsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem particularTermToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem28;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem29;
 

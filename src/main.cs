@@ -6,9 +6,8 @@ namespace School_Manager
     public partial class main : Form
     {
         /// <summary>
-        /// Main window. Handler names do not follow the menu items they serve; the Click += lines
-        /// in the designer file decide the wiring. Check them before renaming or reusing a handler.
-        /// Each screen handler builds a new form and calls Show, so the screen is modeless and
+        /// Main window. Each menu item's Click handler is named after the item's field. Each screen
+        /// handler builds a new form and calls Show, so the screen is modeless and
         /// repeated clicks open separate copies.
         /// </summary>
         public main()
@@ -16,7 +15,7 @@ namespace School_Manager
             InitializeComponent();
         }
 
-        private void startAnAcademicYearToolStripMenuItem_Click(object sender, EventArgs e)
+        private void start_acad_year_mi_Click(object sender, EventArgs e)
         {
             academ_year frm = new academ_year();
             frm.Show();
@@ -35,45 +34,45 @@ namespace School_Manager
         }
 
         /// <summary>
-        /// Wired to Add Class. toolStripMenuItem1_Click_1 belongs to Debit Student.
+        /// Wired to Add Class.
         /// </summary>
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void add_class_mi_Click(object sender, EventArgs e)
         {
             add_class fm = new add_class();
             fm.Show();
         }
 
         /// <summary>
-        /// Wired to Add New Course. The Settings item uses toolStripMenuItem2_Click_2.
+        /// Wired to Add New Course.
         /// </summary>
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void add_new_crs_mi_Click(object sender, EventArgs e)
         {
             add_course fm = new add_course();
             fm.Show();
         }
 
         /// <summary>
-        /// Wired to Add Job Title. Drop Student uses toolStripMenuItem3_Click_2.
+        /// Wired to Add Job Title.
         /// </summary>
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void add_jobtitle_mi_Click(object sender, EventArgs e)
         {
             add_jobtitle frm = new add_jobtitle();
             frm.Show();
         }
 
         /// <summary>
-        /// Wired to Add Staff. The School Information edit item uses toolStripMenuItem5_Click_1.
+        /// Wired to Add Staff.
         /// </summary>
-        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        private void add_staff_mi_Click(object sender, EventArgs e)
         {
             add_staff fm = new add_staff();
             fm.Show();
         }
 
         /// <summary>
-        /// Wired to Add Subject. Term Details uses toolStripMenuItem6_Click_1.
+        /// Wired to Add Subject.
         /// </summary>
-        private void toolStripMenuItem6_Click(object sender, EventArgs e)
+        private void add_subject_mi_Click(object sender, EventArgs e)
         {
             add_subject frm = new add_subject();
             frm.Show();
@@ -82,34 +81,34 @@ namespace School_Manager
         /// <summary>
         /// Wired to Add System User.
         /// </summary>
-        private void toolStripMenuItem7_Click(object sender, EventArgs e)
+        private void add_system_user_mi_Click(object sender, EventArgs e)
         {
             add_user fm = new add_user();
             fm.Show();
         }
 
         /// <summary>
-        /// Wired to Add New Fee. Edit Table &gt; Grade uses toolStripMenuItem8_Click_1.
+        /// Wired to Add New Fee.
         /// </summary>
-        private void toolStripMenuItem8_Click(object sender, EventArgs e)
+        private void add_new_fee_mi_Click(object sender, EventArgs e)
         {
             fee_setup fm = new fee_setup();
             fm.Show();
         }
 
-        private void toolStripMenuItem9_Click(object sender, EventArgs e)
+        private void add_new_term_mi_Click(object sender, EventArgs e)
         {
             add_term fm = new add_term();
             fm.Show();
         }
 
-        private void startNewTermToolStripMenuItem_Click(object sender, EventArgs e)
+        private void start_new_term_mi_Click(object sender, EventArgs e)
         {
             start_term fm = new start_term();
             fm.Show();
         }
 
-        private void teacherToClassToolStripMenuItem_Click(object sender, EventArgs e)
+        private void teacher_cls_mi_Click(object sender, EventArgs e)
         {
             teach_cls fm = new teach_cls();
             fm.Show();
@@ -129,17 +128,12 @@ namespace School_Manager
 
         /// <summary>
         /// Wired to Administration &gt; Class Fees Setup. The Edit Table entry with the same text
-        /// uses toolStripMenuItem23_Click.
+        /// is toolStripMenuItem23.
         /// </summary>
-        private void toolStripMenuItem10_Click(object sender, EventArgs e)
+        private void class_fees_setup_mi_Click(object sender, EventArgs e)
         {
             fee_class fm = new fee_class();
             fm.Show();
-        }
-
-        private void setTermFeesToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-
         }
 
         private void markRegisterToolStripMenuItem_Click(object sender, EventArgs e)
@@ -159,7 +153,7 @@ namespace School_Manager
         /// <summary>
         /// Wired to Class Promotion.
         /// </summary>
-        private void toolStripMenuItem12_Click(object sender, EventArgs e)
+        private void class_promo_Click(object sender, EventArgs e)
         {
             promote_class fm = new promote_class();
             fm.Show();
@@ -168,7 +162,7 @@ namespace School_Manager
         /// <summary>
         /// Wired to Grade Setup.
         /// </summary>
-        private void toolStripMenuItem13_Click(object sender, EventArgs e)
+        private void grade_setup_mi_Click(object sender, EventArgs e)
         {
             grade_setup fm = new grade_setup();
             fm.Show();
@@ -247,16 +241,16 @@ namespace School_Manager
         }
 
         /// <summary>
-        /// Wired to Edit Table &gt; Fee Payment. Accounts &gt; Fee Payment uses
-        /// feePaymentToolStripMenuItem_Click.
+        /// Wired to Edit Table &gt; Fee Payment. Accounts &gt; Fee Payment is
+        /// feePaymentToolStripMenuItem.
         /// </summary>
-        private void toolStripMenuItem24_Click(object sender, EventArgs e)
+        private void fee_payment_submi_mi_Click(object sender, EventArgs e)
         {
             edit_fee_payments fm = new edit_fee_payments();
             fm.Show();
         }
 
-        private void toolStripMenuItem25_Click(object sender, EventArgs e)
+        private void edit_student_Click(object sender, EventArgs e)
         {
             // The same form serves Drop Student when given "drop"; the mode string is the only
             // difference between the two menu items.
@@ -273,7 +267,7 @@ namespace School_Manager
         /// <summary>
         /// Wired to Graduate Students.
         /// </summary>
-        private void toolStripMenuItem27_Click(object sender, EventArgs e)
+        private void graduate_students_mi_Click(object sender, EventArgs e)
         {
             graduate_students fm = new graduate_students();
             fm.Show();
@@ -298,9 +292,9 @@ namespace School_Manager
         }
 
         /// <summary>
-        /// Despite its name, this handler serves the "All Terms" item under Terminal Report.
+        /// Serves "All Terms" under Terminal Report.
         /// </summary>
-        private void particularTermToolStripMenuItem_Click(object sender, EventArgs e)
+        private void allTermsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             all_terminal_rpt fm = new all_terminal_rpt();
             fm.Show();
@@ -340,9 +334,9 @@ namespace School_Manager
         }
 
         /// <summary>
-        /// This one serves "Particular Term", not the item named particularTermToolStripMenuItem.
+        /// Serves "Particular Term" under Terminal Report.
         /// </summary>
-        private void aToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void particularTermToolStripMenuItem_Click(object sender, EventArgs e)
         {
             terminal_rpt fm = new terminal_rpt();
             fm.Show();
@@ -366,7 +360,7 @@ namespace School_Manager
         /// Wired to the top-level Reports menu. Its dropdown opens on its own, so nothing is needed
         /// here.
         /// </summary>
-        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        private void report_menu_Click(object sender, EventArgs e)
         {
         }
 
@@ -388,16 +382,16 @@ namespace School_Manager
             fm.Show();
         }
 
-        private void teacher_subject_Click(object sender, EventArgs e)
+        private void teacher_subject_mi_Click(object sender, EventArgs e)
         {
             teacher_subject fm = new teacher_subject();
             fm.Show();
         }
 
         /// <summary>
-        /// Wired to Accounts &gt; Debit Student, not to Add Class.
+        /// Wired to Accounts &gt; Debit Student.
         /// </summary>
-        private void toolStripMenuItem1_Click_1(object sender, EventArgs e)
+        private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
             debit_form fm = new debit_form();
             fm.Show();
@@ -438,7 +432,7 @@ namespace School_Manager
         /// <summary>
         /// Wired to Add School Information.
         /// </summary>
-        private void toolStripMenuItem4_Click_1(object sender, EventArgs e)
+        private void toolStripMenuItem4_Click(object sender, EventArgs e)
         {
             add_schoo_info fm = new add_schoo_info();
             fm.Show();
@@ -447,7 +441,7 @@ namespace School_Manager
         /// <summary>
         /// Wired to Edit Table &gt; School Information.
         /// </summary>
-        private void toolStripMenuItem5_Click_1(object sender, EventArgs e)
+        private void toolStripMenuItem5_Click(object sender, EventArgs e)
         {
             edit_school_info fm = new edit_school_info();
             fm.Show();
@@ -456,7 +450,7 @@ namespace School_Manager
         /// <summary>
         /// Wired to Edit Table &gt; Term Details.
         /// </summary>
-        private void toolStripMenuItem6_Click_1(object sender, EventArgs e)
+        private void toolStripMenuItem6_Click(object sender, EventArgs e)
         {
             edit_term_start fm = new edit_term_start();
             fm.Show();
@@ -473,7 +467,7 @@ namespace School_Manager
         /// <summary>
         /// Wired to Edit Table &gt; Grade.
         /// </summary>
-        private void toolStripMenuItem8_Click_1(object sender, EventArgs e)
+        private void toolStripMenuItem8_Click(object sender, EventArgs e)
         {
             edit_grade fm = new edit_grade();
             fm.Show();
@@ -491,9 +485,9 @@ namespace School_Manager
         }
 
         /// <summary>
-        /// Accounts &gt; Set Term Fees is wired here, not to setTermFeesToolStripMenuItem_Click.
+        /// Wired to Accounts &gt; Set Term Fees.
         /// </summary>
-        private void setTermFeesToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void setTermFeesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             term_fee_setup fm = new term_fee_setup();
             fm.Show();
@@ -502,13 +496,13 @@ namespace School_Manager
         /// <summary>
         /// Wired to Administration &gt; Settings.
         /// </summary>
-        private void toolStripMenuItem2_Click_2(object sender, EventArgs e)
+        private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
             set_terminal_report_criteria_frm fm = new set_terminal_report_criteria_frm();
             fm.Show();
         }
 
-        private void toolStripMenuItem3_Click_2(object sender, EventArgs e)
+        private void toolStripMenuItem3_Click(object sender, EventArgs e)
         {
             // This is the Drop Student item; it opens the Edit Student form in "drop" mode.
             edit_student fm = new edit_student("drop");
