@@ -8,13 +8,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 
-
-using System.Collections;
-using System.Data;
-using System.Data.SqlClient;
-using System.Linq;
-using System.Windows.Forms;
-
 namespace School_Manager
 {
     public partial class terminal_rpt : Form
@@ -59,7 +52,7 @@ namespace School_Manager
                 // Above 20 only the last digit picks the suffix: 21 gives "st", 23 gives "rd" and
                 // 25 or 30 gives "th".
                 int poss = position % 10;
-                return poss == 0 ? "th" : (School_Manager.terminal_rpt.get_position_suffix(poss));
+                return poss == 0 ? "th" : (get_position_suffix(poss));
             }
 
         }
@@ -72,7 +65,6 @@ namespace School_Manager
         /// </summary>
         public static void printTerminalReport( int termId, string studId, string acadYr, string termName)
         {
-             int term_id = termId;
             dbase db = new dbase();
             DataSet dset = new DataSet();
 
@@ -85,7 +77,7 @@ namespace School_Manager
 
 
             // Quotes in the student id are doubled so the id stays inside the SQL string literal.
-            query = "select subject,class_mark,exam_mark,total_score,grade,cls_position from terminal_report  where term_id='" + term_id + "' and sid='" + (studId ?? "").Replace("'", "''") + "'";
+            query = "select subject,class_mark,exam_mark,total_score,grade,cls_position from terminal_report  where term_id='" + termId + "' and sid='" + (studId ?? "").Replace("'", "''") + "'";
             ArrayList al = db.return_query_result2(query);
             // An empty result or a blank first row means there is nothing to print.
             if (al.Count <= 0 || al[0].ToString().Trim() == "")
@@ -161,10 +153,10 @@ namespace School_Manager
             terminalRep.terminal_rep_stud1.SetParameterValue("parents_contact_numbers", guarantor_contact);
             terminalRep.terminal_rep_stud1.SetParameterValue("parents_emaill", parents_email);
 
-            query = "select sid,sum(total_score)  from terminal_report where term_id='" + term_id + "' and class_name='"+stud_class.Replace("'","''")+"' group by sid order by sum(total_score) desc  ";
+            query = "select sid,sum(total_score)  from terminal_report where term_id='" + termId + "' and class_name='"+stud_class.Replace("'","''")+"' group by sid order by sum(total_score) desc  ";
             db.moveData(query, "overallScores", dset);
 
-            query = "select distinct subject from terminal_report where term_id='" + term_id + "' and class_name='" + stud_class.Replace("'", "''") + "'";
+            query = "select distinct subject from terminal_report where term_id='" + termId + "' and class_name='" + stud_class.Replace("'", "''") + "'";
             ArrayList overall_subs_al = db.return_query_result(query);
             int subs_count = overall_subs_al.Count;
             double stud_overall_score = 0;
@@ -197,7 +189,7 @@ namespace School_Manager
             // throwing.
             stud_average_score = stud_overall_score / subs_count;
 
-            query = "select subject,total_score from terminal_report where term_id='" + term_id + "' and class_name='" + stud_class.Replace("'", "''") + "' and  sid='" + studid.Replace("'", "''") + "' order by total_score desc";
+            query = "select subject,total_score from terminal_report where term_id='" + termId + "' and class_name='" + stud_class.Replace("'", "''") + "' and  sid='" + studid.Replace("'", "''") + "' order by total_score desc";
             ArrayList stud_scores_al = db.return_query_result(query);
 
             string promotedTo = "";
@@ -232,10 +224,10 @@ namespace School_Manager
                 stud_score_av = stud_score_av / stud_scores_al.Count;
             }
 
-             teachers_remark = School_Manager.terminal_rpt.getRemark("Class Teacher's Remark", stud_score_av, db);
-             headteacher_remark = School_Manager.terminal_rpt.getRemark("Head Teacher's Remark", stud_score_av, db);
-             conduct = School_Manager.terminal_rpt.getRemark("Conduct", stud_score_av, db);
-             promotedTo = School_Manager.terminal_rpt.getNextClass(stud_class, termName, db);
+             teachers_remark = getRemark("Class Teacher's Remark", stud_score_av, db);
+             headteacher_remark = getRemark("Head Teacher's Remark", stud_score_av, db);
+             conduct = getRemark("Conduct", stud_score_av, db);
+             promotedTo = getNextClass(stud_class, termName, db);
 
 
 
@@ -500,25 +492,25 @@ namespace School_Manager
             {
                 
                 string query = "select mark_above,remark from tr_criteria where criteria='"+remark_for.Replace("'","''")+"' order by mark_above desc";
-                ArrayList al5 = db.return_query_result(query);
-                string[] pv4;
-                foreach (string ss3 in al5)
+                ArrayList criteria_rows = db.return_query_result(query);
+                string[] fields;
+                foreach (string row in criteria_rows)
                 {
 
-                    pv4 = ss3.Split(',');
+                    fields = row.Split(',');
                     // Rows come highest mark_above first, so the highest threshold the average
                     // reaches wins.
-                    if (stud_average>=double.Parse(pv4[0]))
+                    if (stud_average>=double.Parse(fields[0]))
                     {
-                        remark = pv4[1];
+                        remark = fields[1];
                         break;
                     }
                 }
 
             }
-            catch(Exception e3) 
+            catch(Exception ex) 
                 {
-                System.Windows.Forms.MessageBox.Show(e3.Message);
+                System.Windows.Forms.MessageBox.Show(ex.Message);
                 
             }
             
@@ -567,10 +559,10 @@ namespace School_Manager
                     }
                 }
             }
-            catch (Exception e4)
+            catch (Exception ex)
             {
                 // After an error the caller receives the current class.
-                System.Windows.Forms.MessageBox.Show(e4.Message);
+                System.Windows.Forms.MessageBox.Show(ex.Message);
 
             }
 
