@@ -68,12 +68,12 @@ namespace School_Manager
             {
                 // Get all classes (class_name) from class table
                 string query = "select distinct class_name from class";
-                ArrayList PREVS = new ArrayList();
+                ArrayList classes = new ArrayList();
                 ArrayList subs = new ArrayList();
                 ArrayList acs_years = new ArrayList();
                 ArrayList term_names = new ArrayList();
                 dbase gnrl = new dbase();
-                PREVS = gnrl.return_query_result(query);
+                classes = gnrl.return_query_result(query);
 
                 // Get all subjects from the subjects table
                 query = "select distinct subj_name from subjects";
@@ -82,8 +82,8 @@ namespace School_Manager
                 // Bind the combobox named subject to the list of subs
                 this.subject.DataSource = subs;
 
-                // Bind the combobox named class_name to the list of PREVS
-                this.class_name.DataSource = PREVS;
+                // Bind the combobox named class_name to the list of classes
+                this.class_name.DataSource = classes;
                 // Throws if the class table is empty; the catch below shows the message. The
                 // subject list is bound first so its text is in place when the class change
                 // handler queries by it.
@@ -147,9 +147,9 @@ namespace School_Manager
                     sql_text(this.subject.Text) + "' and term_name='" + sql_text(this.term_name.Text) + "' and  acad_year_name='" +
                     sql_text(this.academic_year.Text) + "'";
                 dbase general = new dbase();
-                ArrayList False = new ArrayList();
-                False = general.return_query_result(query);
-                if (False.Count > 0)
+                ArrayList scores_recorded = new ArrayList();
+                scores_recorded = general.return_query_result(query);
+                if (scores_recorded.Count > 0)
                 {
                     dbase.msg("Terminal scores have been recorded for selected class and subject.",
                         "Invalid Operation", 0);
@@ -311,7 +311,7 @@ namespace School_Manager
                             // the total cell is touched.
                             if ((test < 0.0) || (test > 30.0))
                             {
-                                dbase.msg("Class Mark on row " + Convert.ToString((int) (e.RowIndex + 1)) + " must be a number between 0 and 30 inclusively.", "Invalid Operation", 2);
+                                dbase.msg("Class Mark on row " + Convert.ToString(e.RowIndex + 1) + " must be a number between 0 and 30 inclusively.", "Invalid Operation", 2);
                                 this.terminal_grid.Rows[e.RowIndex].Cells[3].Value = 0;
                                 return;
                             }
@@ -336,7 +336,7 @@ namespace School_Manager
                         {
                             if ((test < 0.0) || (test > 70.0))
                             {
-                                dbase.msg("Exam Mark on row " + Convert.ToString((int) (e.RowIndex + 1)) + " must be a number between 0 and 70 inclusively.", "Invalid Operation", 2);
+                                dbase.msg("Exam Mark on row " + Convert.ToString(e.RowIndex + 1) + " must be a number between 0 and 70 inclusively.", "Invalid Operation", 2);
                                 this.terminal_grid.Rows[e.RowIndex].Cells[4].Value = 0;
                                 return;
                             }
@@ -377,11 +377,11 @@ namespace School_Manager
 
         private void InitializeComponent()
         {
-            DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
-            DataGridViewCellStyle style2 = new DataGridViewCellStyle();
-            DataGridViewCellStyle style3 = new DataGridViewCellStyle();
-            DataGridViewCellStyle style4 = new DataGridViewCellStyle();
-            System.ComponentModel.ComponentResourceManager manager = new System.ComponentModel.ComponentResourceManager(typeof(class_scores_converted));
+            DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dataGridViewCellStyle3 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dataGridViewCellStyle4 = new DataGridViewCellStyle();
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(class_scores_converted));
             this.label1 = new Label();
             this.class_name = new ComboBox();
             this.terminal_grid = new DataGridView();
@@ -403,33 +403,33 @@ namespace School_Manager
             base.SuspendLayout();
             this.label1.AutoSize = true;
             this.label1.ForeColor = Color.White;
-            this.label1.Location = new Point(0x11, 0x1c);
+            this.label1.Location = new Point(17, 28);
             this.label1.Margin = new Padding(4, 0, 4, 0);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x57, 0x11);
+            this.label1.Size = new Size(87, 17);
             this.label1.TabIndex = 0;
             this.label1.Text = "Class Name:";
             this.class_name.DropDownStyle = ComboBoxStyle.DropDownList;
             this.class_name.FormattingEnabled = true;
-            this.class_name.Location = new Point(0x71, 0x12);
+            this.class_name.Location = new Point(113, 18);
             this.class_name.Margin = new Padding(4);
             this.class_name.Name = "class_name";
-            this.class_name.Size = new Size(0xcd, 0x18);
+            this.class_name.Size = new Size(205, 24);
             this.class_name.TabIndex = 1;
             this.class_name.SelectedIndexChanged += new EventHandler(this.class_name_SelectedIndexChanged);
             this.terminal_grid.BackgroundColor = SystemColors.ActiveCaptionText;
             this.terminal_grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.terminal_grid.Columns.AddRange(new DataGridViewColumn[] { this.sid, this.Surname, this.onames, this.class_mark_col, this.exam_mark_col, this.Column3 });
-            this.terminal_grid.Location = new Point(0x15, 0x3f);
+            this.terminal_grid.Location = new Point(21, 63);
             this.terminal_grid.Margin = new Padding(4);
             this.terminal_grid.Name = "terminal_grid";
-            this.terminal_grid.Size = new Size(0x48d, 540);
+            this.terminal_grid.Size = new Size(1165, 540);
             this.terminal_grid.TabIndex = 2;
             this.terminal_grid.CellEndEdit += new DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
             this.terminal_grid.CellEnter += new DataGridViewCellEventHandler(this.dataGridView1_CellEnter);
             this.terminal_grid.CellLeave += new DataGridViewCellEventHandler(this.dataGridView1_CellLeave);
-            dataGridViewCellStyle.BackColor = Color.White;
-            this.sid.DefaultCellStyle = dataGridViewCellStyle;
+            dataGridViewCellStyle1.BackColor = Color.White;
+            this.sid.DefaultCellStyle = dataGridViewCellStyle1;
             this.sid.HeaderText = "Student ID";
             this.sid.Name = "sid";
             this.Surname.HeaderText = "Surname";
@@ -438,18 +438,18 @@ namespace School_Manager
             this.onames.HeaderText = "Other Name(s)";
             this.onames.Name = "onames";
             this.onames.Width = 200;
-            style2.BackColor = Color.FromArgb(0xc0, 0xff, 0xc0);
-            this.class_mark_col.DefaultCellStyle = style2;
+            dataGridViewCellStyle2.BackColor = Color.FromArgb(192, 255, 192);
+            this.class_mark_col.DefaultCellStyle = dataGridViewCellStyle2;
             this.class_mark_col.HeaderText = "Class Mark (30%)";
             this.class_mark_col.Name = "class_mark_col";
             this.class_mark_col.Width = 70;
-            style3.BackColor = Color.FromArgb(0xff, 0xff, 0xc0);
-            this.exam_mark_col.DefaultCellStyle = style3;
+            dataGridViewCellStyle3.BackColor = Color.FromArgb(255, 255, 192);
+            this.exam_mark_col.DefaultCellStyle = dataGridViewCellStyle3;
             this.exam_mark_col.HeaderText = "Exam Mark (70%)";
             this.exam_mark_col.Name = "exam_mark_col";
             this.exam_mark_col.Width = 70;
-            style4.BackColor = Color.FromArgb(0xff, 0xc0, 0xc0);
-            this.Column3.DefaultCellStyle = style4;
+            dataGridViewCellStyle4.BackColor = Color.FromArgb(255, 192, 192);
+            this.Column3.DefaultCellStyle = dataGridViewCellStyle4;
             this.Column3.HeaderText = "Total Score (100%)";
             this.Column3.Name = "Column3";
             this.Column3.ReadOnly = true;
@@ -457,75 +457,75 @@ namespace School_Manager
             this.button4.BackColor = Color.Black;
             this.button4.FlatStyle = FlatStyle.Flat;
             this.button4.ForeColor = Color.White;
-            this.button4.Location = new Point(0x289, 610);
+            this.button4.Location = new Point(649, 610);
             this.button4.Margin = new Padding(4);
             this.button4.Name = "button4";
-            this.button4.Size = new Size(0x94, 0x1c);
-            this.button4.TabIndex = 0x17;
+            this.button4.Size = new Size(148, 28);
+            this.button4.TabIndex = 23;
             this.button4.Text = "Cancel";
             this.button4.UseVisualStyleBackColor = false;
             this.button4.Click += new EventHandler(this.button4_Click);
             this.button3.BackColor = Color.Black;
             this.button3.FlatStyle = FlatStyle.Flat;
             this.button3.ForeColor = Color.White;
-            this.button3.Location = new Point(0x1ad, 610);
+            this.button3.Location = new Point(429, 610);
             this.button3.Margin = new Padding(4);
             this.button3.Name = "button3";
-            this.button3.Size = new Size(0x94, 0x1c);
-            this.button3.TabIndex = 0x16;
+            this.button3.Size = new Size(148, 28);
+            this.button3.TabIndex = 22;
             this.button3.Text = "Record";
             this.button3.UseVisualStyleBackColor = false;
             this.button3.Click += new EventHandler(this.button3_Click);
             this.subject.DropDownStyle = ComboBoxStyle.DropDownList;
             this.subject.FormattingEnabled = true;
-            this.subject.Location = new Point(0x194, 0x12);
+            this.subject.Location = new Point(404, 18);
             this.subject.Margin = new Padding(4);
             this.subject.Name = "subject";
-            this.subject.Size = new Size(0xef, 0x18);
-            this.subject.TabIndex = 0x19;
+            this.subject.Size = new Size(239, 24);
+            this.subject.TabIndex = 25;
             this.subject.SelectedIndexChanged += new EventHandler(this.subject_SelectedIndexChanged);
             this.label2.AutoSize = true;
             this.label2.ForeColor = Color.White;
-            this.label2.Location = new Point(0x14f, 0x1c);
+            this.label2.Location = new Point(335, 28);
             this.label2.Margin = new Padding(4, 0, 4, 0);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x3b, 0x11);
-            this.label2.TabIndex = 0x18;
+            this.label2.Size = new Size(59, 17);
+            this.label2.TabIndex = 24;
             this.label2.Text = "Subject:";
             this.academic_year.DropDownStyle = ComboBoxStyle.DropDownList;
             this.academic_year.FormattingEnabled = true;
-            this.academic_year.Location = new Point(0x2f4, 0x12);
+            this.academic_year.Location = new Point(756, 18);
             this.academic_year.Margin = new Padding(4);
             this.academic_year.Name = "academic_year";
-            this.academic_year.Size = new Size(0xbb, 0x18);
-            this.academic_year.TabIndex = 0x1b;
+            this.academic_year.Size = new Size(187, 24);
+            this.academic_year.TabIndex = 27;
             this.label3.AutoSize = true;
             this.label3.ForeColor = Color.White;
-            this.label3.Location = new Point(0x28c, 0x1c);
+            this.label3.Location = new Point(652, 28);
             this.label3.Margin = new Padding(4, 0, 4, 0);
             this.label3.Name = "label3";
-            this.label3.Size = new Size(0x6b, 0x11);
-            this.label3.TabIndex = 0x1a;
+            this.label3.Size = new Size(107, 17);
+            this.label3.TabIndex = 26;
             this.label3.Text = "Academic Year:";
             this.term_name.DropDownStyle = ComboBoxStyle.DropDownList;
             this.term_name.FormattingEnabled = true;
-            this.term_name.Location = new Point(0x3ed, 0x12);
+            this.term_name.Location = new Point(1005, 18);
             this.term_name.Margin = new Padding(4);
             this.term_name.Name = "term_name";
-            this.term_name.Size = new Size(0xb1, 0x18);
-            this.term_name.TabIndex = 0x1d;
+            this.term_name.Size = new Size(177, 24);
+            this.term_name.TabIndex = 29;
             this.label4.AutoSize = true;
             this.label4.ForeColor = Color.White;
-            this.label4.Location = new Point(0x3b8, 0x1c);
+            this.label4.Location = new Point(952, 28);
             this.label4.Margin = new Padding(4, 0, 4, 0);
             this.label4.Name = "label4";
-            this.label4.Size = new Size(0x2d, 0x11);
-            this.label4.TabIndex = 0x1c;
+            this.label4.Size = new Size(45, 17);
+            this.label4.TabIndex = 28;
             this.label4.Text = "Term:";
             base.AutoScaleDimensions = new SizeF(8f, 16f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = Color.FromArgb(0xff, 0xbb, 0x3f);
-            base.ClientSize = new Size(0x4b5, 0x28c);
+            this.BackColor = Color.FromArgb(255, 187, 63);
+            base.ClientSize = new Size(1205, 652);
             base.Controls.Add(this.term_name);
             base.Controls.Add(this.label4);
             base.Controls.Add(this.academic_year);
@@ -539,7 +539,7 @@ namespace School_Manager
             base.Controls.Add(this.label1);
             this.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.ForeColor = Color.Black;
-            base.Icon = (Icon) manager.GetObject("$this.Icon");
+            base.Icon = (Icon) resources.GetObject("$this.Icon");
             base.Margin = new Padding(4);
             base.MaximizeBox = false;
             base.Name = "class_scores_converted";

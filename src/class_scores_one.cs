@@ -42,7 +42,6 @@ namespace School_Manager
                 string sql = "select distinct class_name from class";
                 ArrayList result = new ArrayList();
                 ArrayList result1 = new ArrayList();
-                ArrayList result2 = new ArrayList();
                 ArrayList result3 = new ArrayList();
                 ArrayList result4 = new ArrayList();
 

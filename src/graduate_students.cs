@@ -45,12 +45,12 @@ namespace School_Manager
         {
             try
             {
-                dbase obj = new dbase();
+                dbase db = new dbase();
                 string query = "select distinct class_name from class";
-                ArrayList queryResult = obj.return_query_result(query);
+                ArrayList queryResult = db.return_query_result(query);
                 // Binding the list selects its first class, which loads that class's students
                 // through class_name_SelectedIndexChanged.
-                this.class_name.DataSource = (object)queryResult;
+                this.class_name.DataSource = queryResult;
                 this.grad_year.Text = DateTime.Now.Year.ToString();
             }
             catch (Exception ex)
@@ -85,8 +85,8 @@ namespace School_Manager
             {
                 // Throws on a non-numeric year, which the catch reports before any query is built
                 // or run.
-                double num = double.Parse(this.grad_year.Text);
-                string[] strArray = new string[2]
+                double.Parse(this.grad_year.Text);
+                string[] select_and_delete = new string[2]
                 {
           "select sid,surname,onames,sex,dob,residence,resident_addrs,hometown,hometown_addrs,parent_telephone,parent_mobile,parent_email,previous_schools from student_cur where sid='",
           "delete student_cur from student_cur where sid='"
@@ -99,8 +99,8 @@ namespace School_Manager
                     if (graduate != null && Convert.ToBoolean(graduate))
                     {
                         string studentId = sql_text(this.dataGridView1.Rows[rowIndex].Cells[0].Value.ToString());
-                        strArray[0] += studentId + "' or sid='";
-                        strArray[1] += studentId + "' or sid='";
+                        select_and_delete[0] += studentId + "' or sid='";
+                        select_and_delete[1] += studentId + "' or sid='";
                     }
                 }
                 // The last row closes the chain. If that row is not ticked, an empty id closes it,
@@ -108,30 +108,30 @@ namespace School_Manager
                 object lastGraduate = this.dataGridView1.Rows[this.dataGridView1.Rows.Count - 1].Cells[3].Value;
                 if (lastGraduate == null || !Convert.ToBoolean(lastGraduate))
                 {
-                    strArray[0] += "'";
-                    strArray[1] += "'";
+                    select_and_delete[0] += "'";
+                    select_and_delete[1] += "'";
                 }
                 else
                 {
                     string lastId = sql_text(this.dataGridView1.Rows[this.dataGridView1.Rows.Count - 1].Cells[0].Value.ToString());
-                    strArray[0] += lastId + "'";
-                    strArray[1] += lastId + "'";
+                    select_and_delete[0] += lastId + "'";
+                    select_and_delete[1] += lastId + "'";
                 }
-                dbase dbase = new dbase();
-                ArrayList queryResult = dbase.return_query_result2(strArray[0]);
+                dbase db = new dbase();
+                ArrayList queryResult = db.return_query_result2(select_and_delete[0]);
                 if (queryResult.Count > 0)
                 {
-                    string[] queryArray = new string[queryResult.Count + 1];
+                    string[] queries = new string[queryResult.Count + 1];
                     // The delete goes first in the batch, followed by one insert per fetched row.
-                    queryArray[0] = strArray[1];
-                    for (int index = 1; index < queryArray.Length; ++index)
+                    queries[0] = select_and_delete[1];
+                    for (int index = 1; index < queries.Length; ++index)
                     {
                         // Fields come back '~'-joined in the select's column order, so indices 0
                         // to 12 match the first 13 insert columns.
-                        string[] strArray1 = queryResult[index - 1].ToString().Split('~');
-                        queryArray[index] = "insert into student_old(sid,surname,onames,sex,dob,residence,resident_addrs,hometown,hometown_addrs,parent_telephone,parent_mobile,parent_email,previous_schools,completion_year)values('" + sql_text(strArray1[0]) + "','" + sql_text(strArray1[1]) + "','" + sql_text(strArray1[2]) + "','" + sql_text(strArray1[3]) + "','" + sql_text(strArray1[4]) + "','" + sql_text(strArray1[5]) + "','" + sql_text(strArray1[6]) + "','" + sql_text(strArray1[7]) + "','" + sql_text(strArray1[8]) + "','" + sql_text(strArray1[9]) + "','" + sql_text(strArray1[10]) + "','" + sql_text(strArray1[11]) + "','" + sql_text(strArray1[12]) + "','" + sql_text(this.grad_year.Text) + "')";
+                        string[] fields = queryResult[index - 1].ToString().Split('~');
+                        queries[index] = "insert into student_old(sid,surname,onames,sex,dob,residence,resident_addrs,hometown,hometown_addrs,parent_telephone,parent_mobile,parent_email,previous_schools,completion_year)values('" + sql_text(fields[0]) + "','" + sql_text(fields[1]) + "','" + sql_text(fields[2]) + "','" + sql_text(fields[3]) + "','" + sql_text(fields[4]) + "','" + sql_text(fields[5]) + "','" + sql_text(fields[6]) + "','" + sql_text(fields[7]) + "','" + sql_text(fields[8]) + "','" + sql_text(fields[9]) + "','" + sql_text(fields[10]) + "','" + sql_text(fields[11]) + "','" + sql_text(fields[12]) + "','" + sql_text(this.grad_year.Text) + "')";
                     }
-                    if (dbase.general_trans(queryArray))
+                    if (db.general_trans(queries))
                         dbase.msg("Selected students have been successfully graduated.", "Success", 1);
                     else
                         dbase.msg("System could not graduate selected students.", "Unexpected Error Occured", 0);
@@ -154,7 +154,7 @@ namespace School_Manager
 
         private void InitializeComponent()
         {
-            ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(graduate_students));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(graduate_students));
             this.button4 = new Button();
             this.button3 = new Button();
             this.dataGridView1 = new DataGridView();
@@ -192,7 +192,7 @@ namespace School_Manager
             this.button3.Click += new EventHandler(this.button3_Click);
             this.dataGridView1.BackgroundColor = SystemColors.ActiveCaptionText;
             this.dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView1.Columns.AddRange((DataGridViewColumn)this.sid, (DataGridViewColumn)this.surname, (DataGridViewColumn)this.onames, (DataGridViewColumn)this.promote);
+            this.dataGridView1.Columns.AddRange(this.sid, this.surname, this.onames, this.promote);
             this.dataGridView1.Location = new Point(32, 65);
             this.dataGridView1.Margin = new Padding(4);
             this.dataGridView1.Name = "dataGridView1";
@@ -240,18 +240,18 @@ namespace School_Manager
             this.grad_year.TabIndex = 32;
             this.AutoScaleDimensions = new SizeF(8f, 16f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = Color.FromArgb((int)byte.MaxValue, 187, 63);
+            this.BackColor = Color.FromArgb(255, 187, 63);
             this.ClientSize = new Size(899, 615);
-            this.Controls.Add((Control)this.grad_year);
-            this.Controls.Add((Control)this.label2);
-            this.Controls.Add((Control)this.button4);
-            this.Controls.Add((Control)this.button3);
-            this.Controls.Add((Control)this.dataGridView1);
-            this.Controls.Add((Control)this.class_name);
-            this.Controls.Add((Control)this.label1);
+            this.Controls.Add(this.grad_year);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.button4);
+            this.Controls.Add(this.button3);
+            this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.class_name);
+            this.Controls.Add(this.label1);
             this.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.ForeColor = SystemColors.ActiveCaptionText;
-            this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
+            this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Margin = new Padding(4);
             this.MaximizeBox = false;
             this.Name = "graduate_students";
