@@ -394,7 +394,7 @@ namespace School_Manager
                     stud_position= i + 1;
                     if (dset.Tables["overallScores"].Rows[i][0].ToString().Trim() == studid.Trim())
                     {
-                        stud_overall_score = double.TryParse(dset.Tables["overallScores"].Rows[i][1].ToString().Trim(), out stud_overall_score) ? stud_overall_score : 0;
+                        double.TryParse(dset.Tables["overallScores"].Rows[i][1].ToString().Trim(), out stud_overall_score);
                         break;
                     }
                 }
